@@ -59,7 +59,12 @@ namespace DradaVia.SourceLinks
 
         private void mListView_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // The clicked row is captured before EndEdit, which refreshes the list and clears the
+            // selection, and is selected again after it.
+            ListViewItem clicked = GetCurrentSelection();
             EndEdit();
+            if (clicked != null && GetCurrentSelection() == null)
+                _lstLinks.SelectedIndices.Add(clicked.Index);
 
             // Enable/Disable.
             ListViewItem lvi = GetCurrentSelection();
@@ -197,9 +202,9 @@ namespace DradaVia.SourceLinks
             _txtArgs.Text = lo.Args;
             _cboDataType.SelectedIndex = (int)lo.ValueType;
 
-            // Plug-ins are matched by display name via prefix search; a name no longer loaded
-            // gives -1, which falls back to "None" rather than leaving the combo unselected.
-            _cboPlugin.SelectedIndex = _cboPlugin.FindString(lo.PluginName);
+            // Plug-ins are matched by whole display name; a name no longer loaded gives -1, which
+            // falls back to "None" rather than leaving the combo unselected.
+            _cboPlugin.SelectedIndex = _cboPlugin.FindStringExact(lo.PluginName);
             if (_cboPlugin.SelectedIndex == -1)
                 _cboPlugin.SelectedIndex = 0;
 
