@@ -98,28 +98,28 @@ namespace DradaVia.SourceLinks
 
 		private void OnTextViewMouseHover(object sender, MouseHoverEventArgs e)
 		{
-			IMappingTagSpan<HwTextMarkerTag> markerTag = GetTagSpanUnderMouse();
-			if (markerTag == null)
+			IMappingTagSpan<HwTextMarkerTag> tagSpan = GetTagSpanUnderMouse();
+			if (tagSpan == null)
 				return;
 
-			HwTextMarkerTag markerText = markerTag.Tag;
-			string html = markerText.ToolTip;
+			HwTextMarkerTag markerTag = tagSpan.Tag;
+			string toolTip = markerTag.ToolTip;
 
-			if (string.IsNullOrEmpty(html))
+			if (string.IsNullOrEmpty(toolTip))
 				return;
 
-			if (html.IndexOf("<FlowDocument") == 0)
+			if (toolTip.IndexOf("<FlowDocument") == 0)
 			{
-				object flowDoc = GetFlowDocViewer(html);
+				object flowDocViewer = GetFlowDocViewer(toolTip);
 
-				if (flowDoc != null)
+				if (flowDocViewer != null)
 				{
-					DisplayTooltip(flowDoc, e);
+					DisplayTooltip(flowDocViewer, e);
 				}
 			}
 			else
 			{
-				DisplayTooltip(html, e);
+				DisplayTooltip(toolTip, e);
 			}
 		}
 
@@ -157,9 +157,9 @@ namespace DradaVia.SourceLinks
 
 		private void DisplayTooltip(object tooltip, MouseHoverEventArgs e)
 		{
-			var hoverPositionTrackingPoint = new Span(e.Position, 1);
+			var hoverSpan = new Span(e.Position, 1);
 			var currentSnapshot = e.View.TextBuffer.CurrentSnapshot;
-			var trackingSpan = currentSnapshot.CreateTrackingSpan(hoverPositionTrackingPoint, SpanTrackingMode.EdgeExclusive);
+			var trackingSpan = currentSnapshot.CreateTrackingSpan(hoverSpan, SpanTrackingMode.EdgeExclusive);
 			_toolTipProvider.ShowToolTip(trackingSpan, tooltip, PopupStyles.DismissOnMouseLeaveTextOrContent);
 		}
 	}
