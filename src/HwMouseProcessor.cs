@@ -140,10 +140,7 @@ namespace DradaVia.SourceLinks
 			doc.FontFamily = new FontFamily("Segoe UI");
 			doc.FontSize = 12.0;
 			doc.Foreground = new SolidColorBrush(Colors.Black);
-			System.Windows.Media.Color c1 = Colors.White;
-			System.Windows.Media.Color c2 = Colors.LightGray;
-			c2.A = 255; c2.R = 228; c2.G = 229; c2.B = 240;
-			doc.Background = new LinearGradientBrush(c1, c2, 90);
+			doc.Background = new LinearGradientBrush(Colors.White, Color.FromRgb(228, 229, 240), 90);
 
 			return new FlowDocumentScrollViewer()
 			{
